@@ -1,6 +1,5 @@
 using System.Runtime.Serialization.Json;
 using HidSharp;
-using TestCode.Log;
 
 namespace SolbeNor
 {

@@ -24,6 +24,10 @@ namespace SolbeNor
 		public bool Trip { get => trip; set => trip = value; }
 		public bool Iphone { get => iphone; set => iphone = value; }
 
+		public Cardtype()
+		{
+		}
+
 		public Cardtype(byte cardtypeid, Cardclass cardclass, byte cardtypeid2, string name)
 		{
 			this.cardtypeid = cardtypeid;

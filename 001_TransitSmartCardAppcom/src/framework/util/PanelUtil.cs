@@ -53,8 +53,8 @@ namespace TransitSmartCardApp.com.framework.util
             panel.Controls.Clear();
             addCtrl.Dock = DockStyle.None;
             panel.Controls.Add(addCtrl);
-            addCtrl.Top = panel.Height;
-            addCtrl.Left = panel.Width;        
+            addCtrl.Top = (panel.Height - addCtrl.Height) / 2;
+            addCtrl.Left = (panel.Width - addCtrl.Width) / 2;        
             addCtrl.Show();
         }
 
