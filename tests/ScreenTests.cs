@@ -115,6 +115,7 @@ namespace TransitSmartCardApp.Tests
             Assert.Equal("请选择卡片再操作", Ui.Message());
             Assert.Equal(1, Ui.Read(screen, () => Ui.Find<DataGridView>(screen, "dataGridView1").Rows.Count));
             Assert.Equal("31000000000002", cell(screen, 0, "卡号"));
+            Assert.False(Ui.Read(screen, () => Ui.Find<Button>(screen, "button2").Enabled));
             Ui.Close(screen);
         }
 

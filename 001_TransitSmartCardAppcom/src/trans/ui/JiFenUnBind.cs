@@ -226,7 +226,10 @@ namespace TransitSmartCardApp.com.trans.ui
                         LoadingUtil.dismiss();
                         this.showMsg(str);
                         // Reloads the list after unlinking so the table shows the cards still
-                        // bound.
+                        // bound; the reloaded list has no card selected, so the button goes back
+                        // to gray and disabled.
+                        this.button2.BackColor = System.Drawing.ColorTranslator.FromHtml(Resources.gray_text);
+                        this.button2.Enabled = false;
                         this.JiFenUnBindFrm_Load(sender, e);
                     }));
                 }
