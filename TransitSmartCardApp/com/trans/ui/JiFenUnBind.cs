@@ -1,7 +1,6 @@
 using HtmlAgilityPack;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Threading;
@@ -25,8 +24,6 @@ namespace TransitSmartCardApp.com.trans.ui
         private Button button1;
         private Button button2;
         private Label label1;
-        private DataGridViewTextBoxColumn index1;
-        private DataGridViewDisableCheckBoxColumn radiobox1;
         private DataGridViewTextBoxColumn index;
         private DataGridViewDisableCheckBoxColumn radioBox;
 
@@ -44,41 +41,38 @@ namespace TransitSmartCardApp.com.trans.ui
             HtmlAgilityPack.HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
             htmlDocument.LoadHtml(html);
             HtmlNode documentNode = htmlDocument.DocumentNode;
-            HtmlNodeCollection nodeCollection1 = documentNode.SelectNodes("//th");
-            HtmlNodeCollection nodeCollection2 = documentNode.SelectNodes("//td");
+            HtmlNodeCollection headerNodes = documentNode.SelectNodes("//th");
+            HtmlNodeCollection cellNodes = documentNode.SelectNodes("//td");
             // A cell spanning five columns is taken as a whole-table message; when present, no
             // other cells are read.
-            HtmlNode htmlNode = documentNode.SelectSingleNode("//td[@colspan='5']");
-            if (nodeCollection1 != null)
+            HtmlNode messageNode = documentNode.SelectSingleNode("//td[@colspan='5']");
+            if (headerNodes != null)
             {
-                foreach (HtmlNode htmlNode1 in (IEnumerable<HtmlNode>)nodeCollection1)
+                foreach (HtmlNode headerNode in headerNodes)
                 {
-                    string innerText = htmlNode1.InnerText;
-                    this.titleList.Add((object)innerText);
+                    this.titleList.Add(headerNode.InnerText);
                 }
             }
-            if (htmlNode != null)
+            if (messageNode != null)
             {
-                string innerText = htmlNode.InnerText;
-                this.dataList.Add((object)innerText);
+                this.dataList.Add(messageNode.InnerText);
             }
             else
             {
-                if (nodeCollection2 == null)
+                if (cellNodes == null)
                     return;
-                foreach (HtmlNode htmlNode1 in (IEnumerable<HtmlNode>)nodeCollection2)
+                foreach (HtmlNode cellNode in cellNodes)
                 {
-                    string innerText = htmlNode1.InnerText;
+                    string innerText = cellNode.InnerText;
                     // Cells with no visible text keep their inner HTML, so markup such as an
                     // action link survives into the data list and can later be parsed for the card
                     // value.
                     if ("".Equals(innerText.Trim()))
                     {
-                        string innerHtml = htmlNode1.InnerHtml;
-                        this.dataList.Add((object)innerHtml);
+                        this.dataList.Add(cellNode.InnerHtml);
                     }
                     else
-                        this.dataList.Add((object)innerText);
+                        this.dataList.Add(innerText);
                 }
             }
         }
@@ -89,40 +83,40 @@ namespace TransitSmartCardApp.com.trans.ui
             this.titleList = new ArrayList();
             this.dataList = new ArrayList();
             this.readHtml();
-            int count1 = this.titleList.Count;
-            if (count1 == 0)
+            int columnCount = this.titleList.Count;
+            if (columnCount == 0)
                 return;
             DataTable dataTable = new DataTable();
-            for (int index = 0; index < count1; ++index)
-                dataTable.Columns.Add(new DataColumn(this.titleList[index].ToString()));
-            int count2 = this.dataList.Count;
+            for (int column = 0; column < columnCount; ++column)
+                dataTable.Columns.Add(new DataColumn(this.titleList[column].ToString()));
+            int cellCount = this.dataList.Count;
             // A single cell means the server answered with one message instead of card rows, so
             // the message is shown and the table keeps only its header columns.
-            if (count2 == 1)
+            if (cellCount == 1)
                 this.BeginInvoke((MethodInvoker)(() => this.showMsg(this.dataList[0].ToString())));
             else
             {
                 // Integer division drops a trailing partial row: with 4 headers and 10 cells, 2
                 // rows are built and the last 2 cells are ignored.
-                int num = count2 / count1;
-                for (int index = 0; index < num; ++index)
+                int rowCount = cellCount / columnCount;
+                for (int row = 0; row < rowCount; ++row)
                 {
-                    object[] objArray = new object[count1];
-                    for (int index1 = 0; index1 < count1; ++index1)
-                        objArray[index1] = this.dataList[index * count1 + index1];
-                    dataTable.Rows.Add(objArray);
+                    object[] values = new object[columnCount];
+                    for (int column = 0; column < columnCount; ++column)
+                        values[column] = this.dataList[row * columnCount + column];
+                    dataTable.Rows.Add(values);
                 }
                 this.BeginInvoke((MethodInvoker)(() => this.showMsg("请选择卡片再操作")));
             }
-            this.BeginInvoke((MethodInvoker)(() => this.dataGridView1.DataSource = (object)dataTable));
+            this.BeginInvoke((MethodInvoker)(() => this.dataGridView1.DataSource = dataTable));
         }
 
         private void JiFenUnBindFrm_Load(object sender, EventArgs e)
         {
             // The loading dialog is modal, so it is opened through BeginInvoke to let Load return;
             // the worker thread closes it later through LoadingUtil.dismiss.
-            this.BeginInvoke((MethodInvoker)(() => LoadingUtil.getLoading((Form)this, "加载中...").ShowDialog()));
-            ThreadPool.QueueUserWorkItem((WaitCallback)(i =>
+            this.BeginInvoke((MethodInvoker)(() => LoadingUtil.getLoading(this, "加载中...").ShowDialog()));
+            ThreadPool.QueueUserWorkItem(i =>
             {
                 try
                 {
@@ -145,7 +139,7 @@ namespace TransitSmartCardApp.com.trans.ui
                         this.showMsg("网络连接失败");
                     }));
                 }
-            }));
+            });
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -161,12 +155,12 @@ namespace TransitSmartCardApp.com.trans.ui
             // A bound cell can start out null; it is treated as unselected so that the cast below
             // succeeds.
             if (cell.Value == null)
-                cell.Value = (object)SelectedStatus.NoSelected;
+                cell.Value = SelectedStatus.NoSelected;
             if (!cell.Enabled)
                 return;
             if ((SelectedStatus)cell.Value == SelectedStatus.NoSelected)
             {
-                cell.Value = (object)SelectedStatus.Selected;
+                cell.Value = SelectedStatus.Selected;
                 this.SetRadioButtonValue(cell);
                 // The last column holds the raw cell content from the page; the text after
                 // "unbindCard(" up to the first comma, with quotes removed, becomes the value sent
@@ -174,16 +168,16 @@ namespace TransitSmartCardApp.com.trans.ui
                 string str = this.dataGridView1.CurrentRow.Cells[this.dataGridView1.ColumnCount - 1].Value.ToString();
                 // Skips 11 characters, the length of "unbindCard" plus one following character. If
                 // the marker is absent the whole cell text is split instead.
-                int num = str.IndexOf("unbindCard");
-                if (num > -1)
-                    str = str.Substring(num + 11);
+                int markerIndex = str.IndexOf("unbindCard");
+                if (markerIndex > -1)
+                    str = str.Substring(markerIndex + 11);
                 this.label1.Text = str.Split(',')[0].Replace("\"", "");
                 this.button2.BackColor = System.Drawing.Color.Red;
                 this.button2.Enabled = true;
             }
             else
             {
-                cell.Value = (object)SelectedStatus.NoSelected;
+                cell.Value = SelectedStatus.NoSelected;
                 this.button2.BackColor = System.Drawing.ColorTranslator.FromHtml(Resources.gray_text);
                 this.button2.Enabled = false;
             }
@@ -198,14 +192,14 @@ namespace TransitSmartCardApp.com.trans.ui
                 selectedStatus = SelectedStatus.NoSelected;
             else
                 selectedStatus = SelectedStatus.Selected;
-            for (int index = 0; index < this.dataGridView1.Rows.Count; ++index)
+            for (int row = 0; row < this.dataGridView1.Rows.Count; ++row)
             {
                 // Looks cells up by the name "radiobox", which differs in case from the designer
                 // column name "radioBox"; the lookup relies on the grid resolving the name without
                 // case sensitivity.
-                DataGridViewDisableCheckBoxCell boxCell = this.dataGridView1.Rows[index].Cells["radiobox"] as DataGridViewDisableCheckBoxCell;
-                if (!boxCell.Equals((object)cell))
-                    boxCell.Value = (object)selectedStatus;
+                DataGridViewDisableCheckBoxCell boxCell = this.dataGridView1.Rows[row].Cells["radiobox"] as DataGridViewDisableCheckBoxCell;
+                if (!boxCell.Equals(cell))
+                    boxCell.Value = selectedStatus;
             }
         }
 
@@ -213,8 +207,8 @@ namespace TransitSmartCardApp.com.trans.ui
         {
             if (System.Windows.Forms.MessageBox.Show("确定解绑吗？", "交通卡解绑", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
-            this.BeginInvoke((MethodInvoker)(() => LoadingUtil.getLoading((Form)this, "请稍后...").ShowDialog()));
-            ThreadPool.QueueUserWorkItem((WaitCallback)(i =>
+            this.BeginInvoke((MethodInvoker)(() => LoadingUtil.getLoading(this, "请稍后...").ShowDialog()));
+            ThreadPool.QueueUserWorkItem(i =>
             {
                 try
                 {
@@ -241,7 +235,7 @@ namespace TransitSmartCardApp.com.trans.ui
                         this.showMsg("网络连接失败");
                     }));
                 }
-            }));
+            });
         }
 
         protected override void Dispose(bool disposing)
@@ -281,7 +275,7 @@ namespace TransitSmartCardApp.com.trans.ui
             dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
             this.dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Columns.AddRange((DataGridViewColumn)this.index, (DataGridViewColumn)this.radioBox);
+            this.dataGridView1.Columns.AddRange(this.index, this.radioBox);
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Window;
             dataGridViewCellStyle2.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
@@ -313,13 +307,13 @@ namespace TransitSmartCardApp.com.trans.ui
             this.index.Visible = false;
             this.radioBox.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
             this.radioBox.DataPropertyName = "Selected";
-            this.radioBox.FalseValue = (object)SelectedStatus.NoSelected;
+            this.radioBox.FalseValue = SelectedStatus.NoSelected;
             this.radioBox.HeaderText = "";
-            this.radioBox.IndeterminateValue = (object)SelectedStatus.Indeterminate;
+            this.radioBox.IndeterminateValue = SelectedStatus.Indeterminate;
             this.radioBox.Name = "radioBox";
             this.radioBox.ReadOnly = true;
             this.radioBox.ThreeState = true;
-            this.radioBox.TrueValue = (object)SelectedStatus.Selected;
+            this.radioBox.TrueValue = SelectedStatus.Selected;
             this.radioBox.Width = 5;
             this.button1.BackColor = Color.Red;
             this.button1.ForeColor = Color.White;
@@ -348,10 +342,10 @@ namespace TransitSmartCardApp.com.trans.ui
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(616, 297);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.button2);
-            this.Controls.Add((Control)this.button1);
-            this.Controls.Add((Control)this.dataGridView1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.dataGridView1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Name = "JiFenUnBind";
             this.Text = "卡解绑";
