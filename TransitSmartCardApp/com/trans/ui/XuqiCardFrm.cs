@@ -62,9 +62,9 @@ namespace TransitSmartCardApp.com.trans.ui
             {
                 try
                 {
-                    string abc = sptr.ecardRenewal(this.textBox1.Text);
+                    string html = sptr.ecardRenewal(this.textBox1.Text);
                     HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-                    doc.LoadHtml(abc);
+                    doc.LoadHtml(html);
                     HtmlNode node = doc.DocumentNode;
                     // SelectNodes returns null when no div matches. In that case the loading
                     // dialog still closes, but no message is shown.
